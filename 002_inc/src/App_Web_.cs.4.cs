@@ -16,7 +16,6 @@ namespace ASP {
         public inc_main1_aspx() {
             this.@AppRelativeVirtualPath = "~/inc/main1.aspx";
             if ((global::ASP.inc_main1_aspx.@__initialized == false)) {
-                global::ASP.inc_main1_aspx.@__stringResource = this.@ReadStringResource();
                 string[] dependencies;
                 dependencies = new string [2];
                 dependencies[0] = "~/inc/main1.aspx";
@@ -55,7 +54,7 @@ namespace ASP {
             System.Web.UI.HtmlControls.HtmlTitle @__ctrl2;
             @__ctrl2 = this.@__BuildControl__control4();
             @__parser.AddParsedSubObject(@__ctrl2);
-            @__parser.AddParsedSubObject(this.@CreateResourceBasedLiteralControl(0, 709, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    <link href=\"myform.css\" rel=\"stylesheet\" type=\"text/css\" />\r\n"));
             return @__ctrl;
         }
         

@@ -22,7 +22,6 @@ namespace ASP {
             string[] dependencies;
             this.AppRelativeVirtualPath = "~/admin/user.aspx";
             if ((admin_user_aspx.@__initialized == false)) {
-                admin_user_aspx.@__stringResource = this.ReadStringResource();
                 dependencies = new string[4];
                 dependencies[0] = "~/admin/user.aspx";
                 dependencies[1] = "~/admin/MasterPage.master";
@@ -664,7 +663,7 @@ namespace ASP {
             System.Web.UI.WebControls.MultiView @__ctrl4;
             @__ctrl4 = this.@__BuildControlMultiView1();
             @__parser.AddParsedSubObject(@__ctrl4);
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(3385, 397, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    <script type=\"text/javascript\">\r\n        function usersozh() { inputnum(\"TextBox1\"); }\r\n        function userezh() { inputnum(\"TextBox3\"); }\r\n        function userelx() { inputstr(\"TextBox8\", usertype); }\r\n        function userjczh() {\r\n            var x = new XMLHttpRequest();\r\n            x.open(\"GET\", \"../inc/checkuser.aspx?n=\" + encodeURIComponent(obj(\"TextBox3\").value), false);\r\n            x.send(null);\r\n            alert(x.responseText);\r\n        }\r\n    </script>\r\n"));
         }
         
         #pragma warning restore 1998
@@ -703,46 +702,3 @@ namespace ASP {
 }
 
 #pragma warning restore 1591
-
-namespace __ASP {
-    
-    
-    /// <summary>
-    ///FastObjectFactory_app_web_8_nirucw 的类
-    ///</summary>
-    [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class FastObjectFactory_app_web_8_nirucw {
-        
-        private FastObjectFactory_app_web_8_nirucw() {
-        }
-        
-        private static object Create_ASP_admin_notice_aspx() {
-            return new ASP.admin_notice_aspx();
-        }
-        
-        private static object Create_ASP_admin_repair_aspx() {
-            return new ASP.admin_repair_aspx();
-        }
-        
-        private static object Create_ASP_admin_info_aspx() {
-            return new ASP.admin_info_aspx();
-        }
-        
-        private static object Create_ASP_admin_used_aspx() {
-            return new ASP.admin_used_aspx();
-        }
-        
-        private static object Create_ASP_admin_user_aspx() {
-            return new ASP.admin_user_aspx();
-        }
-        
-        private static object Create_ASP_admin_class_aspx() {
-            return new ASP.admin_class_aspx();
-        }
-        
-        private static object Create_ASP_admin_costt_aspx() {
-            return new ASP.admin_costt_aspx();
-        }
-    }
-}

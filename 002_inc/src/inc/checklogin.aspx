@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="checklogin.aspx.cs" Inherits="inc_checklogin" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="checklogin.aspx.cs" Inherits="inc_checklogin" %>
 
 <!DOCTYPE html>
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="checkuser.aspx.cs" Inherits="inc_checkuser" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="checkuser.aspx.cs" Inherits="inc_checkuser" %>
 
 <!DOCTYPE html>
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="getteacher.aspx.cs" Inherits="inc_getteacher" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="getteacher.aspx.cs" Inherits="inc_getteacher" %>
 
 <!DOCTYPE html>
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="main2.aspx.cs" Inherits="inc_main2" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="main2.aspx.cs" Inherits="inc_main2" %>
 
 <!DOCTYPE html>
 

@@ -95,7 +95,7 @@ public partial class admin_class : System.Web.UI.Page
         string sql = "";
         string info = e.CommandArgument.ToString();
         string[] param = info.Split('|');
-        if (Application["classid"].ToString().Equals("I"))
+        if (change.getstr(Application["classid"].ToString()).Equals("I"))
         {
             sql = " WHERE ip='" + param[1].Replace("'", "''") + "'";
         }

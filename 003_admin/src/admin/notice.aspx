@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/admin/MasterPage.master" AutoEventWireup="true" CodeFile="notice.aspx.cs"
+<%@ Page Language="C#" MasterPageFile="~/admin/MasterPage.master" AutoEventWireup="true" CodeBehind="notice.aspx.cs"
     Inherits="admin_notice" Title="" %>
 <%@ Register Assembly="Onfly.Editor" Namespace="Onfly.Editor" TagPrefix="onfly" %>
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="main3.aspx.cs" Inherits="inc_main3" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="main3.aspx.cs" Inherits="inc_main3" %>
 
 <!DOCTYPE html>
 

@@ -1,0 +1,23 @@
+//------------------------------------------------------------------------------
+// <自动生成>
+//     页面控件的字段，ASP.NET 原本由 .aspx 生成的部分。
+// </自动生成>
+//------------------------------------------------------------------------------
+
+public partial class admin_repair
+{
+    protected global::System.Web.UI.WebControls.Label Label1;
+    protected global::System.Web.UI.WebControls.MultiView MultiView1;
+    protected global::System.Web.UI.WebControls.TextBox TextBox1;
+    protected global::System.Web.UI.WebControls.TextBox TextBox2;
+    protected global::System.Web.UI.WebControls.TextBox TextBox3;
+    protected global::System.Web.UI.WebControls.TextBox TextBox4;
+    protected global::System.Web.UI.WebControls.TextBox TextBox5;
+    protected global::System.Web.UI.WebControls.TextBox TextBox6;
+    protected global::System.Web.UI.WebControls.TextBox TextBox7;
+    protected global::System.Web.UI.WebControls.TextBox TextBox8;
+    protected global::System.Web.UI.WebControls.TextBox TextBox9;
+    protected global::System.Web.UI.WebControls.Repeater Repeater1;
+    protected global::System.Web.UI.WebControls.Button Button2;
+    protected global::System.Web.UI.WebControls.Button Button3;
+}
