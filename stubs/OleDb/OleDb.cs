@@ -71,33 +71,35 @@ namespace System.Data.OleDb
         }
     }
 
+    //读出全部结果后马上关闭 SQLite 的读取器：页面没有关闭的读取器（如 Response.Redirect 之后）不会锁住数据库，
+    //与 Jet 一样不妨碍其他连接写入
     public class OleDbDataReader : IDisposable
     {
-        private SqliteDataReader dr;
+        private DataTable table = new DataTable();
+        private int row = -1;
 
         internal OleDbDataReader(SqliteDataReader reader)
         {
-            dr = reader;
+            table.Load(reader);
+            reader.Close();
         }
 
         public object this[string name]
         {
-            get { return dr[name]; }
+            get { return table.Rows[row][name]; }
         }
 
         public bool Read()
         {
-            return dr.Read();
+            return ++row < table.Rows.Count;
         }
 
         public void Close()
         {
-            dr.Close();
         }
 
         public void Dispose()
         {
-            dr.Dispose();
         }
     }
 

@@ -12,7 +12,7 @@
                     <tr><td>MAC</td><td>IP</td><td>年级</td><td>班级</td><td>是否有效</td><td>审核</td><td>删除</td></tr>
                 </HeaderTemplate>
                 <ItemTemplate>
-                    <tr><td><%#: Eval("mac") %></td><td><%#: Eval("ip") %></td><td><%#: Eval("年级") %></td><td><%#: Eval("班级") %></td><td><%#: Eval("有效") %></td>
+                    <tr><td><%# HttpUtility.HtmlEncode(Eval("mac")) %></td><td><%# HttpUtility.HtmlEncode(Eval("ip")) %></td><td><%# HttpUtility.HtmlEncode(Eval("年级")) %></td><td><%# HttpUtility.HtmlEncode(Eval("班级")) %></td><td><%# HttpUtility.HtmlEncode(Eval("有效")) %></td>
                         <td><asp:Button ID="Button4" runat="server" Text="设置" CommandName="man" CommandArgument='<%# Eval("mac") + "|" + Eval("ip") + "|" + Eval("有效") %>' /></td>
                         <td><asp:Button ID="Button5" runat="server" Text="删除" CommandName="del" CommandArgument='<%# Eval("mac") + "|" + Eval("ip") %>' /></td></tr>
                 </ItemTemplate>
