@@ -11,7 +11,7 @@ public class StartTests
         this.site = site;
     }
 
-    // J17：没有授权文件时第一次访问转到 error.html；改动过的授权文件在新会话重新加载时同样被拒绝
+    // J17：没有授权文件时第一次访问转到 error.html；改动过的授权文件在新会话重新加载时同样被拒绝；已加载时新会话得到 exitpw
     [Fact]
     public void MissingOrTamperedLicenceEndsAtErrorPage()
     {
@@ -19,6 +19,7 @@ public class StartTests
         Assert.StartsWith("/error.html?t=授权文件错误", site.First.Location);
 
         site.Fresh("I");
+        Assert.Contains(new Browser(site).Get("Default.aspx").Cookies, c => c.StartsWith("exitpw=123"));
         string[] lines = { "测试中学", "MTIz", Site.Enc("别的学校"), "a", "a", "a", "a", "a", "SQ==", "x" };
         File.WriteAllLines(Path.Combine(site.Dir, "authorize.yes"), lines);
         site.Host.SetApplication(new System.Collections.Generic.Dictionary<string, string>());
