@@ -52,8 +52,8 @@ public class ClassroomTests
         Assert.Contains("vho.innerHTML='随机内容'", b.Get("inc/main1.aspx").Body);
         site.Sql("INSERT INTO noticet(公告类型,有效日期,显示标题,显示对象,显示内容) VALUES('必显','2000/1/1','t','0;0','过期的');"
             + "INSERT INTO noticet(公告类型,有效日期,显示标题,显示对象,显示内容) VALUES('必显','2099/1/1','t','高二;0|高一;2班','别班的');"
-            + "INSERT INTO noticet(公告类型,有效日期,显示标题,显示对象,显示内容) VALUES('必显','2099/1/1','t','高二;0|0;1班','<b>我的</b>')");
-        Assert.Contains("vho.innerHTML='<b>我的</b>'", b.Get("inc/main1.aspx").Body);
+            + "INSERT INTO noticet(公告类型,有效日期,显示标题,显示对象,显示内容) VALUES('必显','2099/1/1','t','高二;0|0;1班','<b>我的</b>''公告''')");
+        Assert.Contains("vho.innerHTML='\\u003cb\\u003e我的\\u003c/b\\u003e\\u0027公告\\u0027'", b.Get("inc/main1.aspx").Body);
     }
 
     Reply Register(Browser b, string lesson, string account, string teacher, string fault)
@@ -106,11 +106,11 @@ public class ClassroomTests
         Assert.Equal(2, site.Rows("SELECT * FROM classt").Count);
     }
 
-    Reply Teacher(string account, string name)
+    Reply Teacher(string account, string name, string password = "654321")
     {
         Browser b = Classroom("clientIP=10.1.1.5");
         b.Get("inc/main3.aspx");
-        return b.Post("inc/main3.aspx", "TextBox5", account, "TextBox6", "654321", "TextBox7", name, "TextBox8", "王老师", "Button2", null);
+        return b.Post("inc/main3.aspx", "TextBox5", account, "TextBox6", password, "TextBox7", name, "TextBox8", "王老师", "Button2", null);
     }
 
     // J5：教师登记写入 usert（MD5 密码，未授权）；帐号已存在或有空白时拒绝
@@ -121,6 +121,7 @@ public class ClassroomTests
         Assert.Equal(new[] { "8002", "C33367701511B4F6020EC61DED352059", "王五", "王老师", "未授权" }, site.Rows("SELECT * FROM usert WHERE 帐号='8002'").Single());
         Assert.Contains("你选择的帐号已经存在", Teacher("8002", "王五").Body);
         Assert.Contains("提交空的内容不允许为空或非法字符", Teacher("8003", "").Body);
+        Assert.Contains("提交空的内容不允许为空或非法字符", Teacher("8003", "王五", "").Body);
         Assert.Empty(site.Rows("SELECT * FROM usert WHERE 帐号='8003'"));
     }
 }

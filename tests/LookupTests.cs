@@ -20,6 +20,7 @@ public class LookupTests
         Browser b = new Browser(site);
         Assert.Equal("登录完成", b.Get("inc/checklogin.aspx?n=高一|1班|第1节").Body);
         Assert.Equal("登录未完成高一|1班|第2节", b.Get("inc/checklogin.aspx?n=高一|1班|第2节").Body);
+        Assert.Equal("登录未完成高一|1&amp;2班|第2节", b.Get("inc/checklogin.aspx?n=高一|1%262班|第2节").Body);
         Assert.Equal("该信息为空或存在攻击代码，请更改！", b.Get("inc/checklogin.aspx?n=高一|1班").Body);
         Assert.Equal("该信息为空或存在攻击代码，请更改！", b.Get("inc/checklogin.aspx").Body);
     }

@@ -24,7 +24,7 @@ public partial class inc_checklogin : System.Web.UI.Page
             {
                 string SQL = "SELECT * FROM usedt WHERE 年级='" + dd[0].Replace("'", "''") + "' AND 班级='" + dd[1].Replace("'", "''") + "' AND 节次='" + dd[2].Replace("'", "''") + "' AND DateDiff('d',日期,Now())=0";
                 if (MyWork.recordNum(SQL) > 0) { r = "登录完成"; }
-                else { r = "登录未完成" + n; }
+                else { r = "登录未完成" + Server.HtmlEncode(n); }
             }
             else { m = true; }
         }

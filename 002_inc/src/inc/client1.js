@@ -37,7 +37,7 @@ function val(id) {
 function djjc() { inputstr("TextBox3", usertime); }
 function djzh() { inputnum("TextBox4"); }
 function readTeacherName2() { document.getElementById("TextBox5").value = ask("getteacher.aspx?n=" + val("TextBox4")); }
-function checkinput() { document.getElementById("Label1").innerText = ask("checklogin.aspx?n=" + val("TextBox1") + "|" + val("TextBox2") + "|" + val("TextBox3")); }
+function checkinput() { document.getElementById("Label1").innerHTML = ask("checklogin.aspx?n=" + val("TextBox1") + "|" + val("TextBox2") + "|" + val("TextBox3")); }
 function djsyfs() { inputstr("TextBox6", lesson); }
 function djbxsb() { inputstr("TextBox7", repair); }
 

@@ -7,8 +7,12 @@ public partial class inc_main2 : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (IsPostBack)
+        {
+            return;
+        }
         string n;
-        n = Server.UrlDecode(Request.QueryString["n"]);
+        n = Server.UrlDecode(Request.QueryString["n"]) ?? "";
         mywork MyWork = new mywork();
         if ((n == "登记错误") || (n == "未登录") || (n == "已完成上报"))
         {
@@ -32,6 +36,7 @@ public partial class inc_main2 : System.Web.UI.Page
         System.Data.OleDb.OleDbDataReader ObjDR = MyWork.readTable(SQL);
         if (ObjDR.Read() == false)
         {
+            ObjDR.Close();
             Label1.Text = "登记错误！";
             return;
         }
@@ -43,6 +48,7 @@ public partial class inc_main2 : System.Web.UI.Page
         TextBox5.Text = ObjDR["称呼"].ToString();
         TextBox6.Text = ObjDR["日期"].ToString();
         TextBox7.Text = ObjDR["详情"].ToString();
+        ObjDR.Close();
 
     }
 
@@ -69,6 +75,9 @@ public partial class inc_main2 : System.Web.UI.Page
         y2 = y2.Replace("'", "''");
         y3 = y3.Replace("'", "''");
         y4 = y4.Replace("'", "''");
+        y5 = y5.Replace("'", "''");
+        y6 = y6.Replace("'", "''");
+        y7 = y7.Replace("'", "''");
 
         //删除原来的记录防止重复
         string SQL = "DELETE FROM usebx WHERE ((年级='" + y1 + "' AND 班级='" + y2 + "' AND 节次='" + y3 + "' AND 教师='" + y4 + "' AND DateDiff('d',日期,Now())=0) OR DateDiff('d',日期,Now())<0)";
@@ -77,10 +86,11 @@ public partial class inc_main2 : System.Web.UI.Page
         SQL = "DELETE FROM usedt WHERE 年级='" + y1 + "' AND 班级='" + y2 + "' AND 节次='" + y3 + "' AND 教师='" + y4 + "'";
         MyWork.saveTable(SQL);
 
-        SQL = "SELECT * FROM usebx";
+        //保存新的记录
+        SQL = "INSERT INTO usebx(年级,班级,节次,教师,称呼,日期,详情) VALUES('" + y1 + "','" + y2 + "','" + y3 + "','" + y4 + "','" + y5 + "','" + y6 + "','" + y7 + "')";
         MyWork.saveTable(SQL);
 
-        SQL = "SELECT * FROM usebx";
+        SQL = "INSERT INTO usedt(年级,班级,节次,教师,称呼,日期,详情) VALUES('" + y1 + "','" + y2 + "','" + y3 + "','" + y4 + "','" + y5 + "','" + y6 + "','" + y7 + "')";
         MyWork.saveTable(SQL);
 
         Label1.Text = "填报完成！";

@@ -95,7 +95,7 @@ public partial class inc_main1 : System.Web.UI.Page
             StringBuilder sb = new StringBuilder();
             sb.Append("<script type=\"text/javascript\">");
             sb.Append("var vho = document.getElementById('viewHtml');");
-            sb.Append("vho.innerHTML='"+str+"'");
+            sb.Append("vho.innerHTML='"+HttpUtility.JavaScriptStringEncode(str)+"'");
             sb.Append("</script>");
             cs.RegisterStartupScript(jsType, jsDataInit, sb.ToString());
         }

@@ -134,7 +134,7 @@ public partial class inc_main3 : System.Web.UI.Page
         mywork a = new mywork();
         string[] info = new string[4];
         info[0] = Request.Form["TextBox5"];
-        info[1] = change.MD5Encrypt(TextBox6.Text);
+        info[1] = string.IsNullOrEmpty(TextBox6.Text) ? "" : change.MD5Encrypt(TextBox6.Text);
         info[2] = TextBox7.Text;
         info[3] = TextBox8.Text;
 
