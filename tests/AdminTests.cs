@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Web;
 using Xunit;
 
 [Collection("site")]
@@ -114,17 +115,18 @@ public class AdminTests
         Assert.Equal("10.0.0.2", site.Rows("SELECT ip FROM classt").Single()[0]);
     }
 
-    // J13：解决把是否解决改为是；已解决的不再处理；登记转到维修登记
+    // J13：解决只把这一天这一节的是否解决改为是；已解决的不再处理；登记转到维修登记
     [Fact]
     public void UsageFaultIsSolvedOrSentToRepair()
     {
-        site.Sql("INSERT INTO usedt(年级,班级,节次,硬件信息,是否解决) VALUES('高一','1班','第1节','投影仪','否')");
+        site.Sql("INSERT INTO usedt(年级,班级,节次,硬件信息,是否解决) VALUES('高一','1班','第1节','投影仪','否');"
+            + "INSERT INTO usedt(日期,年级,班级,节次,硬件信息,是否解决) VALUES('2026-12-01 08:00:00','高一','1班','第1节','电脑','否')");
         Browser b = Admin();
         b.Get("admin/used.aspx");
-        Assert.Contains("repair.aspx?s=高一|1班|投影仪", b.Post("admin/used.aspx", "Repeater1$ctl01$Button4", null).Location);
+        Assert.Contains("repair.aspx?s=高一|1班|投影仪", HttpUtility.UrlDecode(b.Post("admin/used.aspx", "Repeater1$ctl01$Button4", null).Location));
         b.Get("admin/used.aspx");
         b.Post("admin/used.aspx", "Repeater1$ctl01$Button5", null);
-        Assert.Equal("是", site.Rows("SELECT 是否解决 FROM usedt").Single()[0]);
+        Assert.Equal(new[] { "否", "是" }, site.Rows("SELECT 是否解决 FROM usedt ORDER BY 日期").Select(r => r[0]));
         Assert.Contains("此条记录不用任何操作！", b.Post("admin/used.aspx", "Repeater1$ctl01$Button5", null).Body);
     }
 

@@ -98,6 +98,12 @@ public class admin_user : System.Web.UI.Page, System.Web.SessionState.IRequiresS
         pdList.PageSize = 10;
 
         int curpage = int.Parse(this.Session["page"].ToString());
+        //删除后页数变少时回到最后一页
+        if (curpage > pdList.PageCount)
+        {
+            curpage = Math.Max(pdList.PageCount, 1);
+            this.Session["page"] = curpage.ToString();
+        }
         pdList.CurrentPageIndex = curpage - 1;
         this.Label1.Text = "有" + pdList.DataSourceCount.ToString() + "条记录  共有" + pdList.PageCount.ToString() + "页";
 

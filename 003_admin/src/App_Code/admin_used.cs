@@ -158,13 +158,13 @@ public class admin_used : System.Web.UI.Page
         if (e.CommandName.Equals("cflag"))      // 处理按钮被点击，修改是否解决使用Flag
         {
             // 点击解决故障按钮，故障被解决
-            sqlstr = "UPDATE usedt SET 是否解决='是' WHERE 年级='" + sqlText(ss[0]) + "' AND 班级='" + sqlText(ss[1]) + "' AND 节次='" + sqlText(ss[2]) + "'";
+            sqlstr = "UPDATE usedt SET 是否解决='是' WHERE 年级='" + sqlText(ss[0]) + "' AND 班级='" + sqlText(ss[1]) + "' AND 节次='" + sqlText(ss[2]) + "' AND 日期='" + sqlText(ss[5]) + "'";
             wk.dosql(sqlstr);
             bindData();
         }
         else if (e.CommandName.Equals("arecord"))  // 登记维修，跳转到维修登记页面
         {
-            sqlstr = "repair.aspx?s=" + ss[0] + "|" + ss[1] + "|" + ss[4];
+            sqlstr = "repair.aspx?s=" + Server.UrlEncode(ss[0] + "|" + ss[1] + "|" + ss[4]);
             Response.Redirect(sqlstr);
         }
     }

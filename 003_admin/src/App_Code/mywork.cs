@@ -16,7 +16,15 @@ public class mywork
         OleDbConnection conn = new OleDbConnection(connstr);
         conn.Open();
         OleDbCommand cmd = new OleDbCommand(sql, conn);
-        return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+        try
+        {
+            return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+        }
+        catch
+        {
+            conn.Close();
+            throw;
+        }
     }
 
     //查询结果的记录数
@@ -49,8 +57,15 @@ public class mywork
         OleDbConnection conn = new OleDbConnection(connstr);
         conn.Open();
         OleDbCommand cmd = new OleDbCommand(sql, conn);
-        int num = cmd.ExecuteNonQuery();
-        conn.Close();
+        int num;
+        try
+        {
+            num = cmd.ExecuteNonQuery();
+        }
+        finally
+        {
+            conn.Close();
+        }
         return num;
     }
 

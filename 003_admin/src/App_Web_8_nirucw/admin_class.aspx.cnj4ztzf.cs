@@ -47,6 +47,12 @@ public partial class admin_class : System.Web.UI.Page
         objPds.AllowPaging = true;
         objPds.PageSize = 10;
         int iPage = int.Parse(Session["page"].ToString());
+        //删除后页数变少时回到最后一页
+        if (iPage > objPds.PageCount)
+        {
+            iPage = Math.Max(objPds.PageCount, 1);
+            Session["page"] = iPage.ToString();
+        }
         objPds.CurrentPageIndex = iPage - 1;
         Label1.Text = "有" + objPds.DataSourceCount.ToString() + "条记录  共有" + objPds.PageCount.ToString() + "页";
         Repeater1.DataSource = objPds;

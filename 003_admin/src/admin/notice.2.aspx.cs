@@ -157,7 +157,7 @@ public partial class admin_notice : System.Web.UI.Page
     // 添加信息
     protected void Button6_Click(object sender, EventArgs e)
     {
-        if (Session["edit"].ToString().Equals("yes"))
+        if ("yes".Equals(Session["edit"]))
         {
             mywork wk = new mywork();
             string sqlStr = "INSERT INTO noticedt(公告类型,有效日期,显示对象,显示标题,内容) VALUES('"

@@ -96,6 +96,12 @@ public class admin_notice : System.Web.UI.Page
         pds.PageSize = 10;//指定PageSize值
 
         int curpage = int.Parse(Session["page"].ToString());
+        //删除后页数变少时回到最后一页
+        if (curpage > pds.PageCount)
+        {
+            curpage = Math.Max(pds.PageCount, 1);
+            Session["page"] = curpage.ToString();
+        }
         //设置当前页
         pds.CurrentPageIndex = curpage - 1;
         Label1.Text = "有" + pds.DataSourceCount.ToString() + "条记录  共有" + pds.PageCount.ToString() + "页";

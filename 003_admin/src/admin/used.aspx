@@ -25,7 +25,7 @@
                     <tr><td><%#Eval("日期")%></td><td><%#Eval("使用类型")%></td><td><%#Eval("年级")%></td><td><%#Eval("班级")%></td>
                         <td><%#Eval("节次")%></td><td><%#Eval("使用人")%></td><td><%#Eval("登录人")%></td><td><%#Eval("硬件信息")%></td><td><%#Eval("是否解决")%></td>
                         <td><asp:Button ID="Button4" runat="server" Text="登记" CommandName="arecord" CommandArgument='<%#Eval("年级")+"|"+Eval("班级")+"|"+Eval("节次")+"|"+Eval("是否解决")+"|"+Eval("硬件信息")%>' /></td>
-                        <td><asp:Button ID="Button5" runat="server" Text="解决" CommandName="cflag" CommandArgument='<%#Eval("年级")+"|"+Eval("班级")+"|"+Eval("节次")+"|"+Eval("是否解决")%>' /></td></tr>
+                        <td><asp:Button ID="Button5" runat="server" Text="解决" CommandName="cflag" CommandArgument='<%#Eval("年级")+"|"+Eval("班级")+"|"+Eval("节次")+"|"+Eval("是否解决")+"|"+Eval("硬件信息")+"|"+Eval("日期")%>' /></td></tr>
                 </ItemTemplate>
             </asp:Repeater>
         </table>
