@@ -56,6 +56,7 @@ public class admin_Default : System.Web.UI.Page
             {
                 HttpContext.Current.Session["manager"] = dr["类型"].ToString();
                 Label1.Text = "登录成功！";
+                dr.Close();
                 Response.Redirect("info.aspx");
             }
             else
