@@ -8,7 +8,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-public class admin_MasterPage : System.Web.UI.MasterPage
+public partial class admin_MasterPage : System.Web.UI.MasterPage
 {
     protected ContentPlaceHolder head;
     protected Label LabelBaoTi;
