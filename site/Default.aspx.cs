@@ -91,13 +91,13 @@ public partial class _Default : System.Web.UI.Page
         return mymac;
     }
     //检测浏览器及版本
-    protected void checkBrower()
+    protected void checkBrowser()
     {
         System.Web.HttpBrowserCapabilities b = Request.Browser;
         Response.Redirect("error.html?t=你的浏览器为：" + b.Browser + " 版本为：" + b.Version + " 如果不符合要求，请升级使用用IE8及以上版本才能正常访问本网站！");
     }
     protected void LinkButton1_Click(object sender, EventArgs e)
     {
-        checkBrower();
+        checkBrowser();
     }
 }

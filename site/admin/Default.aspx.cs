@@ -27,24 +27,24 @@ public class admin_Default : System.Web.UI.Page
     {
         mywork wk = new mywork();
         string[] userarr = { userbox.Text, wpbox.Text };
-        bool isok = false;
+        bool iserror = false;
         for (int i = 0; i < userarr.Count(); i++)
         {
             if (String.IsNullOrEmpty(userarr[i]) || !wk.checkSQL(userarr[i]))
             {
-                isok = true;
+                iserror = true;
                 break;
             }
         }
-        if (!isok)
+        if (!iserror)
         {
             userarr[1] = change.MD5Encrypt(userarr[1]);
             if (!wk.checkSQL(userarr[1]))
             {
-                isok = true;
+                iserror = true;
             }
         }
-        if (isok)
+        if (iserror)
         {
             userarr = null;
             Label1.Text = "提交空的内容不允许为空或非法字符！";

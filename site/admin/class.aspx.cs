@@ -27,7 +27,6 @@ public partial class admin_class : System.Web.UI.Page
     protected string getSqlStr()
     {
         StringBuilder sql = new StringBuilder();
-        mywork bo = new mywork();
 
         sql.Append("SELECT * FROM classt ORDER BY 年级,班级");
 

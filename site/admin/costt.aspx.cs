@@ -128,7 +128,7 @@ public partial class admin_costt : System.Web.UI.Page
         mywork mw = new mywork();
 
         string sql;
-        Boolean bl = false;
+        Boolean iserror = false;
 
         ca[0] = TextBox2.Text; ca[1] = TextBox3.Text; ca[2] = TextBox4.Text;
         ca[3] = TextBox5.Text; ca[4] = TextBox6.Text; ca[5] = DropDownList1.Text;
@@ -138,12 +138,12 @@ public partial class admin_costt : System.Web.UI.Page
             if (String.IsNullOrEmpty(ca[i]) || !mw.checkSQL(ca[i]))
             {
                 Label2.Text = "你输入的信息有空值或存在恶意代码，请修改信息再提交！";
-                bl = true;
+                iserror = true;
                 break;
             }
         }
 
-        if (bl) return;
+        if (iserror) return;
 
         for (int i = 0; i < ca.Length; i++)
         {

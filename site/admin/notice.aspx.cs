@@ -55,7 +55,7 @@ public class admin_notice : System.Web.UI.Page
     {
         StringBuilder sqlStr = new StringBuilder();
         string value;
-        bool main = false;
+        bool flagwhere = false;
 
         mywork mr = new mywork();
         sqlStr.Append("SELECT * FROM noticet");
@@ -63,19 +63,19 @@ public class admin_notice : System.Web.UI.Page
         if(!string.IsNullOrEmpty(value)&&mr.checkSQL(value))
         {
             sqlStr.Append(" WHERE 显示内容 LIKE '%" + sqlText(value) + "%'");
-            main = true;
+            flagwhere = true;
         }
         value = DropDownList1.Text;
         if (!string.IsNullOrEmpty(value) && mr.checkSQL(value)&&!value.Equals("全部"))
         {
-            if (main)
+            if (flagwhere)
             {
                 sqlStr.Append(" AND 公告类型='" + sqlText(value) + "'");
             }
             else
             {
                 sqlStr.Append(" WHERE 公告类型='" + sqlText(value) + "'");
-                main = true;
+                flagwhere = true;
             }
         }
 
@@ -166,17 +166,17 @@ public class admin_notice : System.Web.UI.Page
         parms[4] = TextBox7.Text;//显示对象
         parms[5] = TextBox8.Text;//显示内容
         mywork mr = new mywork();
-        bool main = false;
+        bool iserror = false;
         for (int i = 0; i < parms.Count(); i++)
         {
             if (string.IsNullOrEmpty(parms[i]) || (!mr.checkSQL(parms[i])))
             {
                 Label1.Text = "你填写的内容有空信息或存在恶意代码，请修改后再提交！";
-                main = true;
+                iserror = true;
                 break;
             }
         }
-        if (main)
+        if (iserror)
         { return; }
         string sqlStr = "";
 

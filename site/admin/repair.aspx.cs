@@ -49,7 +49,7 @@ public partial class admin_repair : System.Web.UI.Page
 
         StringBuilder sql = new StringBuilder();
         string temp;
-        bool isEmpty = false;
+        bool flagwhere = false;
 
         mywork bo = new mywork();
 
@@ -60,21 +60,21 @@ public partial class admin_repair : System.Web.UI.Page
         if (!string.IsNullOrEmpty(temp) && bo.checkSQL(temp))
         {
             sql.Append(" WHERE 年级='" + temp.Replace("'", "''") + "'");
-            isEmpty = true;
+            flagwhere = true;
         }
 
         //班级
         temp = TextBox2.Text;
         if (!string.IsNullOrEmpty(temp) && bo.checkSQL(temp))
         {
-            if (isEmpty)
+            if (flagwhere)
             {
                 sql.Append(" AND 班级='" + temp.Replace("'", "''") + "'");
             }
             else
             {
                 sql.Append(" WHERE 班级='" + temp.Replace("'", "''") + "'");
-                isEmpty = true;
+                flagwhere = true;
             }
         }
 
@@ -82,14 +82,14 @@ public partial class admin_repair : System.Web.UI.Page
         temp = TextBox3.Text;
         if (!string.IsNullOrEmpty(temp) && bo.checkSQL(temp))
         {
-            if (isEmpty)
+            if (flagwhere)
             {
                 sql.Append(" AND 硬件信息 LIKE '%" + temp.Replace("'", "''") + "%'");
             }
             else
             {
                 sql.Append(" WHERE 硬件信息 LIKE '%" + temp.Replace("'", "''") + "%'");
-                isEmpty = true;
+                flagwhere = true;
             }
         }
 

@@ -232,29 +232,29 @@ public class admin_user : System.Web.UI.Page, System.Web.SessionState.IRequiresS
         strvalue[3] = TextBox7.Text;
         strvalue[4] = TextBox8.Text;
 
-        bool flaficorr=false;
+        bool iserror=false;
         for (int i = 0; i < strvalue.Count(); i++)
         {
             if (string.IsNullOrEmpty(strvalue[i]))
             {
                 if (Button6.Text.Equals("修改记录") && i == 1)
                 {
-                    flaficorr = false;
+                    iserror = false;
                     continue;
                 }
                 else
                 {
-                    flaficorr = true;
+                    iserror = true;
                     break;
                 }
             }
             if (!work.checkSQL(strvalue[i]))
             {
-                flaficorr = true;
+                iserror = true;
                 break;
             }
         }
-        if (flaficorr)
+        if (iserror)
         {
             Label1.Text = "你输入的信息有不应出现的空值或存在攻击性代码，请修改后在提交！";
             return;

@@ -14,8 +14,8 @@ public partial class inc_checklogin : System.Web.UI.Page
         mywork MyWork = new mywork();
 
         //有被攻击的风险，检查是否存在攻击代码
-        bool m = false;
-        if (string.IsNullOrEmpty(n) || MyWork.checkSQL(n) == false) { m = true; }
+        bool iserror = false;
+        if (string.IsNullOrEmpty(n) || MyWork.checkSQL(n) == false) { iserror = true; }
         else
         {
             //判断页面提交的数据是不是规定格式
@@ -26,9 +26,9 @@ public partial class inc_checklogin : System.Web.UI.Page
                 if (MyWork.recordNum(SQL) > 0) { r = "登录完成"; }
                 else { r = "登录未完成" + Server.HtmlEncode(n); }
             }
-            else { m = true; }
+            else { iserror = true; }
         }
-        if (m == true) { r = "该信息为空或存在攻击代码，请更改！"; }
+        if (iserror == true) { r = "该信息为空或存在攻击代码，请更改！"; }
 
         Response.Write(r);
         //结束输出，也只有结束来了，不然其它代码会输出

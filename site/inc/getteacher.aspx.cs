@@ -12,8 +12,8 @@ public partial class inc_getteacher : System.Web.UI.Page
         mywork MyWork = new mywork();
 
         //有被攻击的风险，检查是否存在攻击代码
-        bool m = false;
-        if (string.IsNullOrEmpty(n) || MyWork.checkSQL(n) == false) { m = true; }
+        bool iserror = false;
+        if (string.IsNullOrEmpty(n) || MyWork.checkSQL(n) == false) { iserror = true; }
         else
         {
             string SQL = "SELECT TOP 1 称呼 FROM usert WHERE 类型 IN ('管理员','教师') AND 帐号='" + n.Replace("'", "''") + "'";
@@ -21,12 +21,12 @@ public partial class inc_getteacher : System.Web.UI.Page
             if (ObjDR.Read()){
                 r = ObjDR["称呼"].ToString();
             }else{
-                m = true ;
+                iserror = true ;
             }
             ObjDR.Close();
             ObjDR.Dispose();
        }
-        if (m == true) { r = "未注册"; }
+        if (iserror == true) { r = "未注册"; }
 
         Response.Write(r);
         //结束输出，也只有结束来了，不然其它代码会输出

@@ -11,7 +11,7 @@ public partial class inc_main1 : System.Web.UI.Page
     protected void Page_Load(object sender, EventArgs e)
     {
         mywork a = new mywork();
-        bool yn = false;
+        bool shown = false;
         string mystr = "";
         DateTime d = DateTime.Now;
 
@@ -22,7 +22,7 @@ public partial class inc_main1 : System.Web.UI.Page
             if (isme(dr["显示对象"].ToString()))
             {
                 viewNotice(dr["显示内容"].ToString());
-                yn = true;
+                shown = true;
                 break;
             }
         }
@@ -31,7 +31,7 @@ public partial class inc_main1 : System.Web.UI.Page
         dr = null;
 
         //随机推荐
-        if (!yn)
+        if (!shown)
         {
             mystr = "SELECT 显示对象,显示内容 FROM noticet WHERE 公告类型='随机'";
             int num = a.recordNum(mystr);
@@ -47,7 +47,7 @@ public partial class inc_main1 : System.Web.UI.Page
                     if (n == rand)
                     {
                         viewNotice(dr["显示内容"].ToString());
-                        yn = true;
+                        shown = true;
                         break;
                     }
                     n++;
@@ -58,7 +58,7 @@ public partial class inc_main1 : System.Web.UI.Page
             }
         }
 
-        if(!yn)
+        if(!shown)
             viewNotice("没有可显示的内容！");
     }
 

@@ -43,7 +43,7 @@ public partial class inc_main2 : System.Web.UI.Page
     protected void Button1_Click(object sender, EventArgs e)
     {
         string[] info = new string[7];
-        bool ok = false;
+        bool iserror = false;
         mywork a = new mywork();
 
         info[0] = TextBox1.Text;
@@ -70,21 +70,21 @@ public partial class inc_main2 : System.Web.UI.Page
             if (string.IsNullOrEmpty(info[i]) || !a.checkSQL(info[i]))
             {
                 Label1.Text = "你输入的信息有空缺或存在攻击性行为，请修改后在提交！";
-                ok = true;
+                iserror = true;
                 break;
             }
         }
 
-        if (!ok)
+        if (!iserror)
         {
             if (info[4] == "未注册")
             {
                 Label1.Text = "你的帐号没有注册成功无法进行登记操作！请转到【登记注册】页面注册帐号，并尽快联系管理员进行审核！";
-                ok = true;
+                iserror = true;
             }
         }
 
-        if (ok)
+        if (iserror)
         {
             return;
         } 
@@ -95,7 +95,7 @@ public partial class inc_main2 : System.Web.UI.Page
         if (a.recordNum(mystr) > 0)
         {
             Label1.Text = "登录完成";
-            wfilish();
+            tellFinish();
             Button1.Enabled = false;
             return;
         }
@@ -114,12 +114,12 @@ public partial class inc_main2 : System.Web.UI.Page
         
         a.dosql(mystr);
         Label1.Text = "登录完成";
-        wfilish();
+        tellFinish();
         Button1.Enabled = false;
     }
 
     //通知父窗口完成登录
-    protected void wfilish()
+    protected void tellFinish()
     {
         ClientScriptManager cs = this.Page.ClientScript;
         string  a="tellok";

@@ -65,7 +65,7 @@ public partial class inc_main3 : System.Web.UI.Page
         TextBox3.Text = info[2];
         TextBox4.Text = info[3];
 
-        bool ok = false;
+        bool iserror = false;
         int n = 0;
 
         if(change.getstr(Application["classid"].ToString()).Equals("M"))
@@ -87,17 +87,17 @@ public partial class inc_main3 : System.Web.UI.Page
                  }
                 else
                 {
-                    ok = true;
+                    iserror = true;
                     break;
                 }
             }
             else if(!a.checkSQL(info[i]))
             {
-                ok = true;
+                iserror = true;
                 break;
             }
         }
-        if (ok)
+        if (iserror)
         {
             Label1.Text = "提交空的内容不允许为空或非法字符！";
             info = null;
@@ -140,25 +140,25 @@ public partial class inc_main3 : System.Web.UI.Page
 
         TextBox5.Text = info[0];
 
-        bool ok = false;
+        bool iserror = false;
         for (int i = 0; i < info.Count(); i++)
         {
             if (string.IsNullOrEmpty(info[i]))
             {
                 Label2.Text = "提交空的内容不允许为空或非法字符！";
-                ok = true;
+                iserror = true;
                 info = null;
                 break;
             }
             else if(!a.checkSQL(info[i]))
             {
                 Label2.Text = "提交空的内容不允许为空或非法字符！";
-                ok = true;
+                iserror = true;
                 info = null;
                 break;
             }
         }
-        if (ok)
+        if (iserror)
         {
             return;
         }
