@@ -29,7 +29,7 @@ public class AdminTests
         return b.Post("admin/Default.aspx", "userbox", account, "wpbox", password, "Button1", null);
     }
 
-    // J9：管理员登录后到 info.aspx；密码错误、不是管理员、空白时提示；没有登录的后台页面转到登录页面
+    // 管理员登录后到 info.aspx；密码错误、不是管理员、空白时提示；没有登录的后台页面转到登录页面
     [Fact]
     public void OnlyAdministratorsLogIn()
     {
@@ -47,7 +47,7 @@ public class AdminTests
         Assert.Contains("href=\"notice.aspx\"", info);
     }
 
-    // J10：授权单位和等待处理的数量；注册、生成注册文件；用无效的授权文件初始化时转到授权错误
+    // 授权单位和等待处理的数量；注册、生成注册文件；用无效的授权文件初始化时转到授权错误
     [Fact]
     public void SystemInfoCountsWaitingItemsAndReloadsLicence()
     {
@@ -75,7 +75,7 @@ public class AdminTests
         return b.Post("admin/user.aspx", "TextBox3", account, "TextBox4", password, "TextBox5", again, "TextBox6", "钱七", "TextBox7", "钱老师", "TextBox8", "未授权", "Button6", null);
     }
 
-    // J11：添加帐号，授权在未授权和教师之间切换，编辑时空密码不改变；0 帐号不能删除
+    // 添加帐号，授权在未授权和教师之间切换，编辑时空密码不改变；0 帐号不能删除
     [Fact]
     public void AccountsAreAddedAuthorisedAndEdited()
     {
@@ -102,7 +102,7 @@ public class AdminTests
         Assert.Equal("0", site.Rows("SELECT 帐号 FROM usert").Single()[0]);
     }
 
-    // J12：IP 模式下设置和删除只作用于这一个教室
+    // IP 模式下设置和删除只作用于这一个教室
     [Fact]
     public void ClassroomActionsTouchOnlyThatClassroomByIp()
     {
@@ -115,7 +115,7 @@ public class AdminTests
         Assert.Equal("10.0.0.2", site.Rows("SELECT ip FROM classt").Single()[0]);
     }
 
-    // J13：解决只把这一天这一节的是否解决改为是；已解决的不再处理；登记转到维修登记
+    // 解决只把这一天这一节的是否解决改为是；已解决的不再处理；登记转到维修登记
     [Fact]
     public void UsageFaultIsSolvedOrSentToRepair()
     {
@@ -130,7 +130,7 @@ public class AdminTests
         Assert.Contains("此条记录不用任何操作！", b.Post("admin/used.aspx", "Repeater1$ctl01$Button5", null).Body);
     }
 
-    // J14：从使用记载打开时表单已填好；添加维护记录；按硬件搜索
+    // 从使用记载打开时表单已填好；添加维护记录；按硬件搜索
     [Fact]
     public void RepairRecordIsAddedFromPrefilledForm()
     {
@@ -145,7 +145,7 @@ public class AdminTests
         Assert.Contains("有0条记录", b.Post("admin/repair.aspx", "TextBox3", "电脑", "Button1", null).Body);
     }
 
-    // J15：添加财产记录，不允许空项；每页 5 条
+    // 添加财产记录，不允许空项；每页 5 条
     [Fact]
     public void PropertyRecordsAreAddedWithoutBlanksAndPagedByFive()
     {
@@ -159,7 +159,7 @@ public class AdminTests
         Assert.Contains("有1条记录", b.Post("admin/costt.aspx", "TextBox1", "投影", "Button1", null).Body);
     }
 
-    // J16：添加公告，修改时读出并更新，删除
+    // 添加公告，修改时读出并更新，删除
     [Fact]
     public void NoticesAreAddedEditedAndDeleted()
     {

@@ -21,7 +21,7 @@ public class ClassroomTests
         return b;
     }
 
-    // J1：按 IP 或 MAC 找到已审核的教室并记住年级班级；未知或未审核的教室转到登记页面；Browser 显示浏览器
+    // 按 IP 或 MAC 找到已审核的教室并记住年级班级；未知或未审核的教室转到登记页面；Browser 显示浏览器
     [Fact]
     public void HomePageFindsApprovedClassroomByIpOrMac()
     {
@@ -42,7 +42,7 @@ public class ClassroomTests
         Assert.Contains(">gom(3);</script>", new Browser(site, "clientIP=10.1.1.5").Get("Default.aspx").Body);
     }
 
-    // J2：我的年级班级有效期内的必显公告优先，其次随机公告，都没有时提示
+    // 我的年级班级有效期内的必显公告优先，其次随机公告，都没有时提示
     [Fact]
     public void NoticeShowsMyValidMustShowNoticeFirst()
     {
@@ -62,7 +62,7 @@ public class ClassroomTests
         return b.Post("inc/main2.aspx", "TextBox3", lesson, "TextBox4", account, "TextBox5", teacher, "TextBox6", "多媒体", "TextBox7", fault, "Button1", null);
     }
 
-    // J3：使用登记写入 usedt，同一节次当天只写一次；空白、未注册的教师和未登记的教室被拒绝
+    // 使用登记写入 usedt，同一节次当天只写一次；空白、未注册的教师和未登记的教室被拒绝
     [Fact]
     public void UsageRegistrationWritesOneRowPerLessonAndDay()
     {
@@ -83,7 +83,7 @@ public class ClassroomTests
         Assert.Equal(2, site.Rows(sql).Count);
     }
 
-    // J4：班级登记写入 classt（有效 否）；同一 IP（I）或 MAC（M）不能再登记
+    // 班级登记写入 classt（有效 否）；同一 IP（I）或 MAC（M）不能再登记
     [Fact]
     public void ClassroomRegistersOncePerIpOrMac()
     {
@@ -113,7 +113,7 @@ public class ClassroomTests
         return b.Post("inc/main3.aspx", "TextBox5", account, "TextBox6", password, "TextBox7", name, "TextBox8", "王老师", "Button2", null);
     }
 
-    // J5：教师登记写入 usert（MD5 密码，未授权）；帐号已存在或有空白时拒绝
+    // 教师登记写入 usert（MD5 密码，未授权）；帐号已存在或有空白时拒绝
     [Fact]
     public void TeacherRegistersWithMd5PasswordAsUnauthorised()
     {

@@ -11,7 +11,7 @@ public class LookupTests
         site.Fresh("I");
     }
 
-    // J6：今天这个班级这一节是否已经登记
+    // 今天这个班级这一节是否已经登记
     [Fact]
     public void CheckLoginAnswersWhetherTodaysLessonIsRecorded()
     {
@@ -25,7 +25,7 @@ public class LookupTests
         Assert.Equal("该信息为空或存在攻击代码，请更改！", b.Get("inc/checklogin.aspx").Body);
     }
 
-    // J7：帐号是否已被注册
+    // 帐号是否已被注册
     [Fact]
     public void CheckUserAnswersWhetherAccountIsTaken()
     {
@@ -35,7 +35,7 @@ public class LookupTests
         Assert.Equal("该帐号为空或存在攻击代码，请更改！", b.Get("inc/checkuser.aspx?n=").Body);
     }
 
-    // J8：教师或管理员的称呼，其他为未注册
+    // 教师或管理员的称呼，其他为未注册
     [Fact]
     public void GetTeacherGivesTitleOfTeachersAndAdministrators()
     {

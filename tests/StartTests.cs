@@ -11,7 +11,7 @@ public class StartTests
         this.site = site;
     }
 
-    // J17：没有授权文件时第一次访问转到 error.html；改动过的授权文件在新会话重新加载时同样被拒绝；已加载时新会话得到 exitpw
+    // 没有授权文件时第一次访问转到 error.html；改动过的授权文件在新会话重新加载时同样被拒绝；已加载时新会话得到 exitpw
     [Fact]
     public void MissingOrTamperedLicenceEndsAtErrorPage()
     {
